@@ -1,0 +1,8 @@
+using System;
+
+namespace FT.EndUserDetails
+{
+    public class BasePage : System.Web.UI.Page
+    {
+    }
+}
