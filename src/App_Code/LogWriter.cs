@@ -12,10 +12,11 @@ namespace FT
         {
             try
             {
+                DateTime dtNow = DateTime.Now;
                 string strFolder = HostingEnvironment.MapPath(ConfigurationManager.AppSettings["LogFolder"]);
                 Directory.CreateDirectory(strFolder);
-                File.AppendAllText(Path.Combine(strFolder, DateTime.Now.ToString("yyyyMMdd") + ".log"),
-                    DateTime.Now.ToString("dd-MMM-yyyy hh:mm:ss tt") + " | " + strPage + " | " + strMethod + " | " + strMessage + Environment.NewLine);
+                File.AppendAllText(Path.Combine(strFolder, dtNow.ToString("yyyyMMdd") + ".log"),
+                    dtNow.ToString("dd-MMM-yyyy hh:mm:ss tt") + " | " + strPage + " | " + strMethod + " | " + strMessage + Environment.NewLine);
             }
             catch (Exception)
             {
