@@ -10,8 +10,6 @@ using GenericDBManipulation;
 using FT.UserData;
 using FT.iNetNet;
 
-//ADMIN/frmViewDetails.aspx.cs:
-
 public partial class ADMIN_frmViewDetails : FT.EndUserDetails.BasePage 
 {
     protected void Page_Load(object sender, EventArgs e)
