@@ -42,14 +42,14 @@ public partial class ADMIN_frmViewDetails : FT.EndUserDetails.BasePage
         DataFetcher DBCon = null;
         try
         {
-            string strLogMessage = FT.iNetNet.CommonMethods.SetUserInfo(this.Session["UserID"].ToString()).WEBADMINConString;
+            string strConString = FT.iNetNet.CommonMethods.SetUserInfo(this.Session["UserID"].ToString()).WEBADMINConString;
             string strErrorMsg = "";
             string strSQL = "";
             int CommandTimeOut = 0;
 
             DataSet dsResult = new DataSet();
 
-            DBCon = new DataFetcher(strLogMessage);
+            DBCon = new DataFetcher(strConString);
             strSQL = "Exec stp_GetModifyUserStatus '" + strUserId.Trim().Replace("'", "''") + "', '" + strGroupId.Trim().Replace("'", "''") + "','MF'";
             System.Data.DataTable dtTran1 = new System.Data.DataTable();
             dtTran1 = DBCon.ExecuteTable(strSQL, ref CommandTimeOut, ref strErrorMsg, 0);
@@ -150,14 +150,14 @@ public partial class ADMIN_frmViewDetails : FT.EndUserDetails.BasePage
         DataFetcher DBCon = null;
         try
         {
-            string strLogMessage = FT.iNetNet.CommonMethods.SetUserInfo(this.Session["UserID"].ToString()).WEBADMINConString;
+            string strConString = FT.iNetNet.CommonMethods.SetUserInfo(this.Session["UserID"].ToString()).WEBADMINConString;
             string strErrorMsg = "";
             string strSQL = "";
             int CommandTimeOut = 0;
 
             DataSet dsResult = new DataSet();
 
-            DBCon = new DataFetcher(strLogMessage);
+            DBCon = new DataFetcher(strConString);
             strSQL = "Exec stp_GetModifyUserStatus '" + strUserId.Trim().Replace("'", "''") + "', '" + strGroupId.Trim().Replace("'", "''") + "','C'";
             System.Data.DataTable dtTran1 = new System.Data.DataTable();
             dtTran1 = DBCon.ExecuteTable(strSQL, ref CommandTimeOut, ref strErrorMsg, 0);
