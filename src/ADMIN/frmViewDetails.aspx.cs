@@ -45,15 +45,15 @@ public partial class ADMIN_frmViewDetails : FT.EndUserDetails.BasePage
             string strConString = FT.iNetNet.CommonMethods.SetUserInfo(this.Session["UserID"].ToString()).WEBADMINConString;
             string strErrorMsg = "";
             string strSQL = "";
-            int CommandTimeOut = 0;
+            int intError = 0;
 
             DataSet dsResult = new DataSet();
 
             DBCon = new DataFetcher(strConString);
             strSQL = "Exec stp_GetModifyUserStatus '" + strUserId.Trim().Replace("'", "''") + "', '" + strGroupId.Trim().Replace("'", "''") + "','MF'";
             System.Data.DataTable dtTran1 = new System.Data.DataTable();
-            dtTran1 = DBCon.ExecuteTable(strSQL, ref CommandTimeOut, ref strErrorMsg, 0);
-            if (CommandTimeOut == 0)
+            dtTran1 = DBCon.ExecuteTable(strSQL, ref intError, ref strErrorMsg, 0);
+            if (intError == 0)
             {
                 if (dtTran1.Rows.Count > 0)
                 {                    
@@ -81,12 +81,12 @@ public partial class ADMIN_frmViewDetails : FT.EndUserDetails.BasePage
                     {
                         strErrorMsg = "";
                         strSQL = "";
-                        CommandTimeOut = 0;
+                        intError = 0;
 
 
                         strSQL = "Exec stp_GetModifyPendingUserMutualFundDetails '" + strModifyRequestId.Trim().Replace("'", "''") + "' ";
-                        dsResult = DBCon.ExecuteDataSet(strSQL, ref CommandTimeOut, ref strErrorMsg);
-                        if (CommandTimeOut == 0)
+                        dsResult = DBCon.ExecuteDataSet(strSQL, ref intError, ref strErrorMsg);
+                        if (intError == 0)
                         {
                             if (dsResult.Tables[0].Rows.Count > 0)
                             {
@@ -153,15 +153,15 @@ public partial class ADMIN_frmViewDetails : FT.EndUserDetails.BasePage
             string strConString = FT.iNetNet.CommonMethods.SetUserInfo(this.Session["UserID"].ToString()).WEBADMINConString;
             string strErrorMsg = "";
             string strSQL = "";
-            int CommandTimeOut = 0;
+            int intError = 0;
 
             DataSet dsResult = new DataSet();
 
             DBCon = new DataFetcher(strConString);
             strSQL = "Exec stp_GetModifyUserStatus '" + strUserId.Trim().Replace("'", "''") + "', '" + strGroupId.Trim().Replace("'", "''") + "','C'";
             System.Data.DataTable dtTran1 = new System.Data.DataTable();
-            dtTran1 = DBCon.ExecuteTable(strSQL, ref CommandTimeOut, ref strErrorMsg, 0);
-            if (CommandTimeOut == 0)
+            dtTran1 = DBCon.ExecuteTable(strSQL, ref intError, ref strErrorMsg, 0);
+            if (intError == 0)
             {
                 if (dtTran1.Rows.Count > 0)
                 {
@@ -189,11 +189,11 @@ public partial class ADMIN_frmViewDetails : FT.EndUserDetails.BasePage
                     {
                         strErrorMsg = "";
                         strSQL = "";
-                        CommandTimeOut = 0;
+                        intError = 0;
 
                         strSQL = "Exec stp_GetModifyPendingUserContactDetails '" + strModifyRequestId.Trim().Replace("'", "''") + "' ";
-                        dsResult = DBCon.ExecuteDataSet(strSQL, ref CommandTimeOut, ref strErrorMsg);
-                        if (CommandTimeOut == 0)
+                        dsResult = DBCon.ExecuteDataSet(strSQL, ref intError, ref strErrorMsg);
+                        if (intError == 0)
                         {
                             if (dsResult.Tables[0].Rows.Count > 0)
                             {
@@ -219,11 +219,11 @@ public partial class ADMIN_frmViewDetails : FT.EndUserDetails.BasePage
                             {
                                 strErrorMsg = "";
                                 strSQL = "";
-                                CommandTimeOut = 0;
+                                intError = 0;
                                 DataSet dsResult1 = new DataSet();
                                 strSQL = "Exec stp_GetModifyPendingUserAdditionalContactDetails '" + strUserId.Trim().Replace("'", "''") + "','" + strModifyRequestId.Trim().Replace("'", "''") + "'";
-                                dsResult1 = DBCon.ExecuteDataSet(strSQL, ref CommandTimeOut, ref strErrorMsg);
-                                if (CommandTimeOut == 0)
+                                dsResult1 = DBCon.ExecuteDataSet(strSQL, ref intError, ref strErrorMsg);
+                                if (intError == 0)
                                 {
                                     if (dsResult1.Tables[0].Rows.Count > 0)
                                     {
